@@ -81,9 +81,9 @@ namespace WindowsApplication1
             //doubling every second digit of the reversed numbers
             for (int j = 0; j <= charornum.Length - 1; j++)
             {
-                // Doubles indexes 1, 3, 5 and so on, which are the second, fourth and later digits
-                // from the right. For "123", reversed "321" becomes "341".
-                if ((j + 1) % 2 == 0)
+                // Doubles indexes 0, 2, 4 and so on, which are the first, third and later digits
+                // from the right. For "123", reversed "321" becomes "622".
+                if (j % 2 == 0)
                 {
                     // The doubled value is appended as text, so 7 gives "14" and the digit sum
                     // below counts it as 1 + 4.
@@ -131,8 +131,8 @@ namespace WindowsApplication1
             }
             else
             {
-                // A total of 23 gives 10 - 3 = 7. For "123", the total 8 gives 2 and the new
-                // number "1232".
+                // A total of 23 gives 10 - 3 = 7. For "123", the total 10 gives 0 and the new
+                // number "1230".
                 txtCheckSum.Text = Convert.ToString(10 - int.Parse(txtTotal.Text) % 10);
             }
             txtNew.Text = txtOriginal.Text + txtCheckSum.Text;
