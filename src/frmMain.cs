@@ -31,8 +31,8 @@ namespace WindowsApplication1
 
         #region test if the number is numeric
         /// <summary>
-        /// Returns true when any character is not numeric, so true means the input is rejected; an
-        /// empty string returns false.
+        /// Returns true when any character is not a digit 0 to 9, so true means the input is
+        /// rejected; an empty string returns false.
         /// </summary>
         public static bool testNumbersIsValid(string TextBox)
         {
@@ -44,7 +44,7 @@ namespace WindowsApplication1
             for (int i = 0; i < CharOrNumber.Length; i++)
             {
                 //test every Char / number
-                bool bcharornum = char.IsNumber(CharOrNumber[i]);
+                bool bcharornum = CharOrNumber[i] >= '0' && CharOrNumber[i] <= '9';
                 if (!bcharornum)
                 {
                     //if the char is not a number so set true.

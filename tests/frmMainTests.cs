@@ -59,6 +59,8 @@ namespace WindowsApplication1
         public void testNumbersIsValidIsTrueOnlyForANonNumericCharacter()
         {
             Assert.True(frmMain.testNumbersIsValid("12a"));
+            // An Arabic-Indic digit is numeric to char.IsNumber, but int.Parse rejects it.
+            Assert.True(frmMain.testNumbersIsValid("12\u0663"));
             Assert.False(frmMain.testNumbersIsValid("123"));
             Assert.False(frmMain.testNumbersIsValid(""));
         }
