@@ -140,7 +140,7 @@ namespace WindowsApplication1
         #endregion
 
         #region Events
-        private void button1_Click(object sender, EventArgs e)
+        private void btnCheck_Click(object sender, EventArgs e)
         {
             // Checked first because the validity test passes an empty string.
             if (txtOriginal.Text != "")
@@ -203,7 +203,7 @@ namespace WindowsApplication1
             this.btnCheck.TabIndex = 0;
             this.btnCheck.Text = "Check Sum";
             this.btnCheck.UseVisualStyleBackColor = true;
-            this.btnCheck.Click += new EventHandler(this.button1_Click);
+            this.btnCheck.Click += new EventHandler(this.btnCheck_Click);
             // 
             // txtOriginal
             // 
