@@ -34,10 +34,10 @@ namespace WindowsApplication1
         /// Returns true when any character is not a digit 0 to 9, so true means the input is
         /// rejected; an empty string returns false.
         /// </summary>
-        public static bool testNumbersIsValid(string TextBox)
+        public static bool testNumbersIsInvalid(string text)
         {
             //Converting string to charornumber by element
-            char[] CharOrNumber = TextBox.ToCharArray();
+            char[] CharOrNumber = text.ToCharArray();
             //set default as false
             bool error = false;
             //looping 
@@ -145,7 +145,7 @@ namespace WindowsApplication1
             // Checked first because the validity test passes an empty string.
             if (txtOriginal.Text != "")
             {
-                if (!testNumbersIsValid(txtOriginal.Text))
+                if (!testNumbersIsInvalid(txtOriginal.Text))
                 {
                     getLuhn();
                     getTotal();

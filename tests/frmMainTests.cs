@@ -56,13 +56,13 @@ namespace WindowsApplication1
 
         #region Rules
         [Fact]
-        public void testNumbersIsValidIsTrueOnlyForANonNumericCharacter()
+        public void testNumbersIsInvalidIsTrueOnlyForANonNumericCharacter()
         {
-            Assert.True(frmMain.testNumbersIsValid("12a"));
+            Assert.True(frmMain.testNumbersIsInvalid("12a"));
             // An Arabic-Indic digit is numeric to char.IsNumber, but int.Parse rejects it.
-            Assert.True(frmMain.testNumbersIsValid("12\u0663"));
-            Assert.False(frmMain.testNumbersIsValid("123"));
-            Assert.False(frmMain.testNumbersIsValid(""));
+            Assert.True(frmMain.testNumbersIsInvalid("12\u0663"));
+            Assert.False(frmMain.testNumbersIsInvalid("123"));
+            Assert.False(frmMain.testNumbersIsInvalid(""));
         }
         #endregion
     }
