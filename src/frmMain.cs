@@ -36,16 +36,15 @@ namespace WindowsApplication1
         /// </summary>
         public static bool testNumbersIsInvalid(string text)
         {
-            //Converting string to charornumber by element
-            char[] CharOrNumber = text.ToCharArray();
+            //Converting string to characters by element
+            char[] characters = text.ToCharArray();
             //set default as false
             bool error = false;
             //looping 
-            for (int i = 0; i < CharOrNumber.Length; i++)
+            for (int i = 0; i < characters.Length; i++)
             {
                 //test every Char / number
-                bool bcharornum = CharOrNumber[i] >= '0' && CharOrNumber[i] <= '9';
-                if (!bcharornum)
+                if (characters[i] < '0' || characters[i] > '9')
                 {
                     //if the char is not a number so set true.
                     error = true;
@@ -60,26 +59,26 @@ namespace WindowsApplication1
         private void getLuhn()
         {
             //get the original numbers
-            char[] getoriginal = txtOriginal.Text.ToCharArray();
-            //setting the charornumber array
-            char[] charornum = new char[getoriginal.Length];
-            //set the otherarray
-            char[] otherarray = new char[getoriginal.Length];
+            char[] original = txtOriginal.Text.ToCharArray();
+            //setting the reversed array
+            char[] reversed = new char[original.Length];
+            //set the luhnDigits array
+            char[] luhnDigits = new char[original.Length];
             
             //setting string
             string strLuhn = "";
             int total = 0;
 
             //reversing the original numbers
-            for (int i = 0; i < getoriginal.Length; i++)
+            for (int i = 0; i < original.Length; i++)
             {
                 // Reversing puts the rightmost digit at index 0, so the doubling below counts
                 // positions from the right.
-                charornum[getoriginal.Length - 1 - i] = getoriginal[i];
+                reversed[original.Length - 1 - i] = original[i];
             }
 
             //doubling every second digit of the reversed numbers
-            for (int j = 0; j <= charornum.Length - 1; j++)
+            for (int j = 0; j <= reversed.Length - 1; j++)
             {
                 // Doubles indexes 0, 2, 4 and so on, which are the first, third and later digits
                 // from the right. For "123", reversed "321" becomes "622".
@@ -87,20 +86,20 @@ namespace WindowsApplication1
                 {
                     // The doubled value is appended as text, so 7 gives "14" and the digit sum
                     // below counts it as 1 + 4.
-                    strLuhn = strLuhn + (int.Parse(charornum[j].ToString()) * 2);
+                    strLuhn = strLuhn + (int.Parse(reversed[j].ToString()) * 2);
                 }
                 else
                 {
-                    strLuhn += Convert.ToString(charornum[j]);
+                    strLuhn += Convert.ToString(reversed[j]);
                 }
             }
             txtLuhn.Text = strLuhn;
 
             //summing every digit
-            otherarray = strLuhn.ToCharArray();
-            for (int i = 0; i < otherarray.Length; i++)
+            luhnDigits = strLuhn.ToCharArray();
+            for (int i = 0; i < luhnDigits.Length; i++)
             {
-                total += int.Parse(otherarray[i].ToString());
+                total += int.Parse(luhnDigits[i].ToString());
             }
             txtTotal.Text = total.ToString();
         }
